@@ -1862,16 +1862,16 @@ namespace gnssReceiverConfig
         //-------------------------------------------------------------------
         private void getAndUpdateModeBitfield(byte dataByte, ref bool bSuccess)
         {
-            // A set ONLY_INTERFACE bit unchecks the interface-only box and a clear bit checks it.
+            // A set ONLY_INTERFACE bit checks the interface-only box and a clear bit unchecks it.
             // gnss gets the resulting box state directly, because the box handler runs only when
             // the state changes.
             if ((dataByte & (UInt32)ModeBitField.ONLY_INTERFACE) != 0)
             {
-                checkBoxNoSettings.Checked = false;
+                checkBoxNoSettings.Checked = true;
             }
             else
             {
-                checkBoxNoSettings.Checked = true;
+                checkBoxNoSettings.Checked = false;
             }
 
             gnss.updateNoSettings(checkBoxNoSettings.Checked);
