@@ -47,7 +47,7 @@ namespace gnssReceiverConfig.Tests
             Assert.Equal("57600", ini.ReadINI("Configuration", "baudrate"));
             Assert.Equal("None", ini.ReadINI("Configuration", "rs232Parity"));
             Assert.Equal("", ini.ReadINI("Configuration", "rs485Baudrate"));
-            Assert.Single(File.ReadAllLines(path).Where(l => l.StartsWith("baudrate=")));
+            Assert.Single(File.ReadAllLines(path), l => l.StartsWith("baudrate="));
 
             ini.DeleteSection("Configuration");
             Assert.Equal("", ini.ReadINI("Configuration", "rs232Parity"));
