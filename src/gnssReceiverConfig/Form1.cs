@@ -1091,7 +1091,12 @@ namespace gnssReceiverConfig
         private void scanDevices()
         {
             // Replaces the device list with a fresh enumeration each time, so the stored index
-            // always refers to this list.
+            // always refers to this list; an opened receiver is closed first, since it is opened
+            // again from the new list.
+            if (gnss.bDevConnected == true)
+            {
+                gnss.devices[gnss.deviceNum] = gnss.oUSBDeviceAG.Close(gnss.devices[gnss.deviceNum]);
+            }
             gnss.devices = gnss.oUSBDeviceAG.EnumDevices();
 
             if (gnss.devices.Count == 0)
