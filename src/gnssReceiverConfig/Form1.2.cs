@@ -486,6 +486,10 @@ namespace gnssReceiverConfig
 
         private void scanDevices()
         {
+            if (gnss.bDevConnected == true) // подключённое устройство закрывается, так как будет открыто заново из нового списка
+            {
+                gnss.devices[gnss.deviceNum] = gnss.oUSBDeviceAG.Close(gnss.devices[gnss.deviceNum], null);
+            }
             gnss.devices = gnss.oUSBDeviceAG.EnumDevices(null);
             if (gnss.devices.Count != 0) // если устройства найдены, то подключение первого подходящего из них
             {
@@ -945,12 +949,14 @@ namespace gnssReceiverConfig
         {
             string strBaud = baudrate.ToString();
 
-            bSuccess = gnss.isRs485BaudrateCorrect(strBaud);
-
-            if (bSuccess == true)
+            if (gnss.isRs485BaudrateCorrect(strBaud) == true)
             {
                 gnss.updateRs485Baudrate(baudrate);
                 rs85BaudrateComboBox.Text = strBaud;
+            }
+            else
+            {
+                bSuccess = false;
             }
         }
 
