@@ -23,7 +23,7 @@ namespace gnssReceiverConfig.Tests
             {
                 Assert.Equal("1 Гц", Combo(f, "measRateComboBox").Text);
                 Assert.Equal("1", Text(f, "textBoxRmcDiv").Text);
-                Assert.Equal("1.000", Text(f, "textBoxRmsFreq").Text);
+                Assert.Equal("1.000", Text(f, "textBoxRmcFreq").Text);
                 Assert.Equal("1.000", Text(f, "textBoxGgaFreq").Text);
                 foreach (string msg in new[] { "Gll", "Vtg", "Gsa", "Zda" })
                 {
@@ -35,7 +35,7 @@ namespace gnssReceiverConfig.Tests
                     Assert.True(Check(f, "checkBox" + system).Checked);
                 }
                 Assert.Equal(new[] { "115200", "None", "1", "19200", "None", "1" },
-                    new[] { "rs232BaudrateCombobox", "rs232ParityCombobox", "rs232StopBitsombobox", "rs85BaudrateComboBox", "rs485ParityCombobox", "rs485StopCombobox" }.Select(c => Combo(f, c).Text));
+                    new[] { "rs232BaudrateCombobox", "rs232ParityCombobox", "rs232StopBitsCombobox", "rs485BaudrateComboBox", "rs485ParityCombobox", "rs485StopCombobox" }.Select(c => Combo(f, c).Text));
                 Assert.False(Check(f, "checkBoxReplaceGgaNumSv").Checked);
                 Assert.False(Check(f, "checkBoxNoSettings").Checked);
 
@@ -124,8 +124,8 @@ namespace gnssReceiverConfig.Tests
                 Text(f, "textBoxVtgDiv").Text = "1";
                 Combo(f, "rs232BaudrateCombobox").SelectedItem = "57600";
                 Combo(f, "rs232ParityCombobox").SelectedItem = "Even";
-                Combo(f, "rs232StopBitsombobox").SelectedItem = "2";
-                Combo(f, "rs85BaudrateComboBox").SelectedItem = "4800";
+                Combo(f, "rs232StopBitsCombobox").SelectedItem = "2";
+                Combo(f, "rs485BaudrateComboBox").SelectedItem = "4800";
             });
 
             using (Form1 f = App.Start())
@@ -137,8 +137,8 @@ namespace gnssReceiverConfig.Tests
                 Assert.Equal("5.000", Text(f, "textBoxVtgFreq").Text);
                 Assert.Equal("57600", Combo(f, "rs232BaudrateCombobox").Text);
                 Assert.Equal("Even", Combo(f, "rs232ParityCombobox").Text);
-                Assert.Equal("2", Combo(f, "rs232StopBitsombobox").Text);
-                Assert.Equal("4800", Combo(f, "rs85BaudrateComboBox").Text);
+                Assert.Equal("2", Combo(f, "rs232StopBitsCombobox").Text);
+                Assert.Equal("4800", Combo(f, "rs485BaudrateComboBox").Text);
                 Assert.Contains("Резервная конфигурация флэш:\nБодрейт: 57600;\nЧётность: Even;\nСтоп-биты: 2;", App.Log(f));
                 App.AssertLine(f, "Данные успешно считаны и обновлены.", Color.Black);
             }
@@ -179,8 +179,8 @@ namespace gnssReceiverConfig.Tests
                 Text(f, "textBoxZdaDiv").Text = "5";
                 Combo(f, "rs232BaudrateCombobox").SelectedItem = "38400";
                 Combo(f, "rs232ParityCombobox").SelectedItem = "Odd";
-                Combo(f, "rs232StopBitsombobox").SelectedItem = "2";
-                Combo(f, "rs85BaudrateComboBox").SelectedItem = "9600";
+                Combo(f, "rs232StopBitsCombobox").SelectedItem = "2";
+                Combo(f, "rs485BaudrateComboBox").SelectedItem = "9600";
                 Check(f, "checkBoxGlonass").Checked = false;
                 Check(f, "checkBoxBeidou").Checked = false;
                 Check(f, "checkBoxReplaceGgaNumSv").Checked = true;
@@ -198,9 +198,9 @@ namespace gnssReceiverConfig.Tests
                 Assert.Equal("10 Гц", Combo(f, "measRateComboBox").Text);
                 Assert.Equal(new[] { "4", "2", "250", "1", "3", "5" },
                     new[] { "Rmc", "Gga", "Gll", "Vtg", "Gsa", "Zda" }.Select(m => Text(f, "textBox" + m + "Div").Text));
-                Assert.Equal("2.500", Text(f, "textBoxRmsFreq").Text);
+                Assert.Equal("2.500", Text(f, "textBoxRmcFreq").Text);
                 Assert.Equal(new[] { "38400", "Odd", "2", "9600" },
-                    new[] { "rs232BaudrateCombobox", "rs232ParityCombobox", "rs232StopBitsombobox", "rs85BaudrateComboBox" }.Select(c => Combo(f, c).Text));
+                    new[] { "rs232BaudrateCombobox", "rs232ParityCombobox", "rs232StopBitsCombobox", "rs485BaudrateComboBox" }.Select(c => Combo(f, c).Text));
                 Assert.Equal(new[] { true, true, false, false, true, true },
                     new[] { "Gps", "Qzss", "Glonass", "Beidou", "Galileo", "Sbas" }.Select(s => Check(f, "checkBox" + s).Checked));
                 Assert.True(Check(f, "checkBoxReplaceGgaNumSv").Checked);
@@ -219,12 +219,12 @@ namespace gnssReceiverConfig.Tests
                 string confDir = Path.Combine(Environment.CurrentDirectory, "CONF", serial);
 
                 Combo(f, "rs232BaudrateCombobox").SelectedItem = "38400";
-                Combo(f, "rs232StopBitsombobox").SelectedItem = "1.5";
+                Combo(f, "rs232StopBitsCombobox").SelectedItem = "1.5";
                 App.Click(f, "sendConfigButton");
                 Assert.Contains("Установка данного набора параметров RS-232 невозможна.", App.Log(f));
                 App.AssertLine(f, "Ошибка отправки конфигурации! Повторите попытку.", Color.Red);
 
-                Combo(f, "rs232StopBitsombobox").SelectedItem = "1";
+                Combo(f, "rs232StopBitsCombobox").SelectedItem = "1";
                 Text(f, "textBoxGsaDiv").Text = "251";
                 App.Click(f, "sendConfigButton");
                 Text(f, "textBoxGsaDiv").Text = "0";
@@ -252,7 +252,7 @@ namespace gnssReceiverConfig.Tests
                 Combo(f, "measRateComboBox").SelectedIndex = 19;
                 Text(f, "textBoxGllDiv").Text = "7";
                 Combo(f, "rs232ParityCombobox").SelectedItem = "Even";
-                Combo(f, "rs232StopBitsombobox").SelectedItem = "0.5";
+                Combo(f, "rs232StopBitsCombobox").SelectedItem = "0.5";
                 Check(f, "checkBoxSbas").Checked = false;
                 Check(f, "checkBoxReplaceGgaNumSv").Checked = true;
                 Text(f, "textBoxGgaNumSv").Text = "8";
@@ -262,7 +262,7 @@ namespace gnssReceiverConfig.Tests
                 Combo(f, "measRateComboBox").SelectedIndex = 0;
                 Text(f, "textBoxGllDiv").Text = "0";
                 Combo(f, "rs232ParityCombobox").SelectedItem = "None";
-                Combo(f, "rs232StopBitsombobox").SelectedItem = "1";
+                Combo(f, "rs232StopBitsCombobox").SelectedItem = "1";
                 Check(f, "checkBoxSbas").Checked = true;
                 Check(f, "checkBoxReplaceGgaNumSv").Checked = false;
 
@@ -277,7 +277,7 @@ namespace gnssReceiverConfig.Tests
                 Assert.Equal("7", Text(f, "textBoxGllDiv").Text);
                 Assert.Equal("2.857", Text(f, "textBoxGllFreq").Text);
                 Assert.Equal("Even", Combo(f, "rs232ParityCombobox").Text);
-                Assert.Equal("0.5", Combo(f, "rs232StopBitsombobox").Text);
+                Assert.Equal("0.5", Combo(f, "rs232StopBitsCombobox").Text);
                 Assert.False(Check(f, "checkBoxSbas").Checked);
                 Assert.True(Check(f, "checkBoxReplaceGgaNumSv").Checked);
                 Assert.Equal("8", Text(f, "textBoxGgaNumSv").Text);
@@ -286,11 +286,11 @@ namespace gnssReceiverConfig.Tests
                 string bad = Path.Combine(Environment.CurrentDirectory, "bad.atc");
                 File.WriteAllText(bad, File.ReadAllText(saved).Replace("rs232Parity=Even", "rs232Parity=Mark"));
                 Combo(f, "rs232ParityCombobox").SelectedItem = "Odd";
-                Combo(f, "rs232StopBitsombobox").SelectedItem = "2";
+                Combo(f, "rs232StopBitsCombobox").SelectedItem = "2";
                 App.LoadThroughDialog(f, bad);
                 App.AssertLine(f, "Ошибка загрузки из файла! Настройте устройство при помощи графического интерфейса.", Color.Red);
                 Assert.Equal("Odd", Combo(f, "rs232ParityCombobox").Text);
-                Assert.Equal("2", Combo(f, "rs232StopBitsombobox").Text);
+                Assert.Equal("2", Combo(f, "rs232StopBitsCombobox").Text);
             }
         }
 
@@ -348,19 +348,19 @@ namespace gnssReceiverConfig.Tests
                 TextBox rmc = Text(f, "textBoxRmcDiv");
                 Combo(f, "measRateComboBox").SelectedIndex = 9;
                 rmc.Text = "4";
-                Assert.Equal("2.500", Text(f, "textBoxRmsFreq").Text);
+                Assert.Equal("2.500", Text(f, "textBoxRmcFreq").Text);
                 Assert.Equal("10.000", Text(f, "textBoxGgaFreq").Text);
                 Combo(f, "measRateComboBox").SelectedIndex = 4;
-                Assert.Equal("1.250", Text(f, "textBoxRmsFreq").Text);
+                Assert.Equal("1.250", Text(f, "textBoxRmcFreq").Text);
                 foreach (string bad in new[] { "251", "abc" })
                 {
                     rmc.Text = bad;
                     Assert.Equal(Color.Salmon, rmc.BackColor);
-                    Assert.Equal("Ошибка!", Text(f, "textBoxRmsFreq").Text);
+                    Assert.Equal("Ошибка!", Text(f, "textBoxRmcFreq").Text);
                 }
                 rmc.Text = "0";
                 Assert.Equal(Color.White, rmc.BackColor);
-                Assert.Equal("Отключено", Text(f, "textBoxRmsFreq").Text);
+                Assert.Equal("Отключено", Text(f, "textBoxRmcFreq").Text);
 
                 TextBox numSv = Text(f, "textBoxGgaNumSv");
                 Check(f, "checkBoxReplaceGgaNumSv").Checked = true;

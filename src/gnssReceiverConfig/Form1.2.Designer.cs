@@ -44,7 +44,7 @@ namespace gnssReceiverConfig
             this.rs232GroupBox = new System.Windows.Forms.GroupBox();
             this.tableLayoutPanel2 = new System.Windows.Forms.TableLayoutPanel();
             this.rs232StopBitsGroupbox = new System.Windows.Forms.GroupBox();
-            this.rs232StopBitsombobox = new System.Windows.Forms.ComboBox();
+            this.rs232StopBitsCombobox = new System.Windows.Forms.ComboBox();
             this.rs232BaudrateGroupbox = new System.Windows.Forms.GroupBox();
             this.rs232BaudrateCombobox = new System.Windows.Forms.ComboBox();
             this.rs232ParityGroupbox = new System.Windows.Forms.GroupBox();
@@ -64,7 +64,7 @@ namespace gnssReceiverConfig
             this.rs485GroupBox = new System.Windows.Forms.GroupBox();
             this.tableLayoutPanel3 = new System.Windows.Forms.TableLayoutPanel();
             this.rs485BaudrateGroupbox = new System.Windows.Forms.GroupBox();
-            this.rs85BaudrateComboBox = new System.Windows.Forms.ComboBox();
+            this.rs485BaudrateComboBox = new System.Windows.Forms.ComboBox();
             this.rs485ParityGroupbox = new System.Windows.Forms.GroupBox();
             this.rs485ParityCombobox = new System.Windows.Forms.ComboBox();
             this.rs485StopBitsGroupbox = new System.Windows.Forms.GroupBox();
@@ -265,7 +265,7 @@ namespace gnssReceiverConfig
             // 
             // rs232StopBitsGroupbox
             // 
-            this.rs232StopBitsGroupbox.Controls.Add(this.rs232StopBitsombobox);
+            this.rs232StopBitsGroupbox.Controls.Add(this.rs232StopBitsCombobox);
             this.rs232StopBitsGroupbox.Dock = System.Windows.Forms.DockStyle.Fill;
             this.rs232StopBitsGroupbox.Location = new System.Drawing.Point(269, 3);
             this.rs232StopBitsGroupbox.MinimumSize = new System.Drawing.Size(110, 49);
@@ -275,21 +275,21 @@ namespace gnssReceiverConfig
             this.rs232StopBitsGroupbox.TabStop = false;
             this.rs232StopBitsGroupbox.Text = "Стоп-биты";
             // 
-            // rs232StopBitsombobox
+            // rs232StopBitsCombobox
             // 
-            this.rs232StopBitsombobox.Dock = System.Windows.Forms.DockStyle.Bottom;
-            this.rs232StopBitsombobox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.rs232StopBitsombobox.FormattingEnabled = true;
-            this.rs232StopBitsombobox.Items.AddRange(new object[] {
+            this.rs232StopBitsCombobox.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.rs232StopBitsCombobox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.rs232StopBitsCombobox.FormattingEnabled = true;
+            this.rs232StopBitsCombobox.Items.AddRange(new object[] {
             "0.5",
             "1",
             "1.5",
             "2"});
-            this.rs232StopBitsombobox.Location = new System.Drawing.Point(3, 25);
-            this.rs232StopBitsombobox.Name = "rs232StopBitsombobox";
-            this.rs232StopBitsombobox.Size = new System.Drawing.Size(121, 21);
-            this.rs232StopBitsombobox.TabIndex = 7;
-            this.rs232StopBitsombobox.SelectedIndexChanged += new System.EventHandler(this.rs232StopBitsombobox_SelectedIndexChanged);
+            this.rs232StopBitsCombobox.Location = new System.Drawing.Point(3, 25);
+            this.rs232StopBitsCombobox.Name = "rs232StopBitsCombobox";
+            this.rs232StopBitsCombobox.Size = new System.Drawing.Size(121, 21);
+            this.rs232StopBitsCombobox.TabIndex = 7;
+            this.rs232StopBitsCombobox.SelectedIndexChanged += new System.EventHandler(this.rs232StopBitsCombobox_SelectedIndexChanged);
             // 
             // rs232BaudrateGroupbox
             // 
@@ -530,7 +530,7 @@ namespace gnssReceiverConfig
             // 
             // rs485BaudrateGroupbox
             // 
-            this.rs485BaudrateGroupbox.Controls.Add(this.rs85BaudrateComboBox);
+            this.rs485BaudrateGroupbox.Controls.Add(this.rs485BaudrateComboBox);
             this.rs485BaudrateGroupbox.Dock = System.Windows.Forms.DockStyle.Fill;
             this.rs485BaudrateGroupbox.Location = new System.Drawing.Point(3, 3);
             this.rs485BaudrateGroupbox.Name = "rs485BaudrateGroupbox";
@@ -539,12 +539,12 @@ namespace gnssReceiverConfig
             this.rs485BaudrateGroupbox.TabStop = false;
             this.rs485BaudrateGroupbox.Text = "Скорость (бит/с)";
             // 
-            // rs85BaudrateComboBox
+            // rs485BaudrateComboBox
             // 
-            this.rs85BaudrateComboBox.Dock = System.Windows.Forms.DockStyle.Bottom;
-            this.rs85BaudrateComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.rs85BaudrateComboBox.FormattingEnabled = true;
-            this.rs85BaudrateComboBox.Items.AddRange(new object[] {
+            this.rs485BaudrateComboBox.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.rs485BaudrateComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.rs485BaudrateComboBox.FormattingEnabled = true;
+            this.rs485BaudrateComboBox.Items.AddRange(new object[] {
             "1200",
             "2400",
             "4800",
@@ -553,11 +553,11 @@ namespace gnssReceiverConfig
             "38400",
             "57600",
             "115200"});
-            this.rs85BaudrateComboBox.Location = new System.Drawing.Point(3, 25);
-            this.rs85BaudrateComboBox.Name = "rs85BaudrateComboBox";
-            this.rs85BaudrateComboBox.Size = new System.Drawing.Size(120, 21);
-            this.rs85BaudrateComboBox.TabIndex = 0;
-            this.rs85BaudrateComboBox.SelectedIndexChanged += new System.EventHandler(this.Rs85BaudrateComboBox_SelectedIndexChanged);
+            this.rs485BaudrateComboBox.Location = new System.Drawing.Point(3, 25);
+            this.rs485BaudrateComboBox.Name = "rs485BaudrateComboBox";
+            this.rs485BaudrateComboBox.Size = new System.Drawing.Size(120, 21);
+            this.rs485BaudrateComboBox.TabIndex = 0;
+            this.rs485BaudrateComboBox.SelectedIndexChanged += new System.EventHandler(this.Rs485BaudrateComboBox_SelectedIndexChanged);
             // 
             // rs485ParityGroupbox
             // 
@@ -687,10 +687,10 @@ namespace gnssReceiverConfig
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanel1;
         private System.Windows.Forms.OpenFileDialog openFileToLoadDialog;
         private System.Windows.Forms.GroupBox rs485GroupBox;
-        private System.Windows.Forms.ComboBox rs85BaudrateComboBox;
+        private System.Windows.Forms.ComboBox rs485BaudrateComboBox;
         private System.Windows.Forms.ComboBox rs232BaudrateCombobox;
         private System.Windows.Forms.RichTextBox logRichTextBox;
-        private System.Windows.Forms.ComboBox rs232StopBitsombobox;
+        private System.Windows.Forms.ComboBox rs232StopBitsCombobox;
         private System.Windows.Forms.GroupBox rs232BaudrateGroupbox;
         private System.Windows.Forms.GroupBox rs232ParityGroupbox;
         private System.Windows.Forms.ComboBox rs232ParityCombobox;

@@ -34,7 +34,7 @@ namespace gnssReceiverConfig
             /* Начальные настройки GNSS */
             measRateComboBox.SelectedIndex = 0;
             rs232BaudrateCombobox.Text = "115200";
-            rs85BaudrateComboBox.SelectedItem = "19200";
+            rs485BaudrateComboBox.SelectedItem = "19200";
             rmcMessCheckBox.Checked = true;
             ggaMessCheckBox.Checked = true;
             gllMessCheckBox.Checked = false;
@@ -42,7 +42,7 @@ namespace gnssReceiverConfig
             gsvMessCheckBox.Checked = false; // не поддерживается предыдущими версиями прошивки
             gsaMessCheckBox.Checked = false;
             rs232ParityCombobox.Text = "None";
-            rs232StopBitsombobox.Text = "1";
+            rs232StopBitsCombobox.Text = "1";
             rs485ParityCombobox.Text = "None";
             rs485StopCombobox.Text = "1";
 
@@ -110,9 +110,9 @@ namespace gnssReceiverConfig
             gnss.updateGsaEnable(gsaMessCheckBox.Checked);
         }
 
-        private void Rs85BaudrateComboBox_SelectedIndexChanged(object sender, EventArgs e)
+        private void Rs485BaudrateComboBox_SelectedIndexChanged(object sender, EventArgs e)
         {
-            gnss.updateRs485Baudrate(uint.Parse(rs85BaudrateComboBox.Text));
+            gnss.updateRs485Baudrate(uint.Parse(rs485BaudrateComboBox.Text));
         }
 
         private void Rs232BaudrateCombobox_SelectedIndexChanged(object sender, EventArgs e)
@@ -427,9 +427,9 @@ namespace gnssReceiverConfig
             gnss.updateRs232ParityFromString(rs232ParityCombobox.Text);
         }
 
-        private void rs232StopBitsombobox_SelectedIndexChanged(object sender, EventArgs e)
+        private void rs232StopBitsCombobox_SelectedIndexChanged(object sender, EventArgs e)
         {
-            gnss.updateRs232StopBitsFromString(rs232StopBitsombobox.Text);
+            gnss.updateRs232StopBitsFromString(rs232StopBitsCombobox.Text);
         }
 
         /* Обработчик события отключения устройства от конфигуратора */
@@ -676,13 +676,13 @@ namespace gnssReceiverConfig
 
                 // RS-485 baudrate - not supported
                 gnss.updateRs485Baudrate(19200);
-                rs85BaudrateComboBox.Text = "19200";
+                rs485BaudrateComboBox.Text = "19200";
 
                 // RS-232 parity - not supported
                 rs232ParityCombobox.Text = "None";
 
                 // RS-232 stop bits - not supported
-                rs232StopBitsombobox.Text = "1";
+                rs232StopBitsCombobox.Text = "1";
             }
 
             return bSuccess;
@@ -738,7 +738,7 @@ namespace gnssReceiverConfig
                 rs232ParityCombobox.Text = "None";
 
                 // RS-232 stop bits - not supported
-                rs232StopBitsombobox.Text = "1";
+                rs232StopBitsCombobox.Text = "1";
             }
 
             return bSuccess;
@@ -952,7 +952,7 @@ namespace gnssReceiverConfig
             if (gnss.isRs485BaudrateCorrect(strBaud) == true)
             {
                 gnss.updateRs485Baudrate(baudrate);
-                rs85BaudrateComboBox.Text = strBaud;
+                rs485BaudrateComboBox.Text = strBaud;
             }
             else
             {
@@ -996,16 +996,16 @@ namespace gnssReceiverConfig
                 switch ((StopBits)dataByte)
                 {
                     case StopBits.STOP_0_5:
-                        rs232StopBitsombobox.Text = "0.5";
+                        rs232StopBitsCombobox.Text = "0.5";
                         break;
                     case StopBits.STOP_1:
-                        rs232StopBitsombobox.Text = "1";
+                        rs232StopBitsCombobox.Text = "1";
                         break;
                     case StopBits.STOP_1_5:
-                        rs232StopBitsombobox.Text = "1.5";
+                        rs232StopBitsCombobox.Text = "1.5";
                         break;
                     case StopBits.STOP_2:
-                        rs232StopBitsombobox.Text = "2";
+                        rs232StopBitsCombobox.Text = "2";
                         break;
                     default:
                         bSuccess = false;
@@ -1463,19 +1463,19 @@ namespace gnssReceiverConfig
                         if (bOperSuccess == true)
                         {
                             gnss.updateRs485Baudrate(uint.Parse(strAns));
-                            rs85BaudrateComboBox.Text = strAns;
+                            rs485BaudrateComboBox.Text = strAns;
                         }
                         else
                         {
                             gnss.updateRs485Baudrate(19200);
-                            rs85BaudrateComboBox.Text = "19200";
+                            rs485BaudrateComboBox.Text = "19200";
                         }
                     }
                     else
                     {
                         bRs485BaudrateFail = true;
                         gnss.updateRs485Baudrate(19200);
-                        rs85BaudrateComboBox.Text = "19200";
+                        rs485BaudrateComboBox.Text = "19200";
                     }
                 }
 
@@ -1518,19 +1518,19 @@ namespace gnssReceiverConfig
 
                         if (bOperSuccess == true)
                         {
-                            rs232StopBitsombobox.Text = strAns;
+                            rs232StopBitsCombobox.Text = strAns;
                         }
                         else
                         {
                             gnss.updateRs232StopBits(StopBits.STOP_1);
-                            rs232StopBitsombobox.Text = "1";
+                            rs232StopBitsCombobox.Text = "1";
                         }
                     }
                     else
                     {
                         bRs232StopBitsFail = true;
                         gnss.updateRs232StopBits(StopBits.STOP_1);
-                        rs232StopBitsombobox.Text = "1";
+                        rs232StopBitsCombobox.Text = "1";
                     }
                 }
 
@@ -1631,10 +1631,10 @@ namespace gnssReceiverConfig
 
             if (bInterfaceSetSuccess == true)
             {
-                bInterfaceSetSuccess = gnss.isRs485BaudrateCorrect(rs85BaudrateComboBox.Text);
+                bInterfaceSetSuccess = gnss.isRs485BaudrateCorrect(rs485BaudrateComboBox.Text);
                 if (bInterfaceSetSuccess == true)
                 {
-                    gnss.updateRs485Baudrate(uint.Parse(rs85BaudrateComboBox.Text));
+                    gnss.updateRs485Baudrate(uint.Parse(rs485BaudrateComboBox.Text));
                 }
                 else
                 {
@@ -1659,7 +1659,7 @@ namespace gnssReceiverConfig
 
             if (bInterfaceSetSuccess == true)
             {
-                bInterfaceSetSuccess = gnss.updateRs232StopBitsFromString(rs232StopBitsombobox.Text);
+                bInterfaceSetSuccess = gnss.updateRs232StopBitsFromString(rs232StopBitsCombobox.Text);
                 if (bInterfaceSetSuccess == false)
                 {
                     logRichTextBox.SelectionColor = Color.Red;

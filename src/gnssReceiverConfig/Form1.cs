@@ -81,9 +81,9 @@ namespace gnssReceiverConfig
             rs232BaudrateCombobox.Text = "115200";
             // Selecting '19200' runs the RS-485 handler, which parses the item text and stores the
             // number in gnss.
-            rs85BaudrateComboBox.SelectedItem = "19200";
+            rs485BaudrateComboBox.SelectedItem = "19200";
             rs232ParityCombobox.Text = "None";
-            rs232StopBitsombobox.Text = "1";
+            rs232StopBitsCombobox.Text = "1";
             rs485ParityCombobox.Text = "None";
             rs485StopCombobox.Text = "1";
 
@@ -147,12 +147,12 @@ namespace gnssReceiverConfig
             this.updateNmeaFrequnces();
         }
         //-------------------------------------------------------------------
-        private void Rs85BaudrateComboBox_SelectedIndexChanged(object sender, EventArgs e)
+        private void Rs485BaudrateComboBox_SelectedIndexChanged(object sender, EventArgs e)
         {
 
             // The drop-down list offers only numeric items from 1200 to 115200, so the selected
             // text parses as a plain unsigned number.
-            gnss.updateRs485Baudrate(uint.Parse(rs85BaudrateComboBox.Text));
+            gnss.updateRs485Baudrate(uint.Parse(rs485BaudrateComboBox.Text));
         }
         //-------------------------------------------------------------------
         private void Rs232BaudrateCombobox_SelectedIndexChanged(object sender, EventArgs e)
@@ -570,11 +570,11 @@ namespace gnssReceiverConfig
             gnss.updateRs232ParityFromString(rs232ParityCombobox.Text);
         }
         //-------------------------------------------------------------------
-        private void rs232StopBitsombobox_SelectedIndexChanged(object sender, EventArgs e)
+        private void rs232StopBitsCombobox_SelectedIndexChanged(object sender, EventArgs e)
         {
             // The stop-bit items are '0.5', '1', '1.5' and '2'. The 38400-baud limit on half bits
             // is checked only at send time, by isRs232LineSettingsValid.
-            gnss.updateRs232StopBitsFromString(rs232StopBitsombobox.Text);
+            gnss.updateRs232StopBitsFromString(rs232StopBitsCombobox.Text);
         }
         //-------------------------------------------------------------------
         private void checkBoxReplaceGgaNumSv_CheckedChanged(object sender, EventArgs e)
@@ -749,11 +749,11 @@ namespace gnssReceiverConfig
             if (gnss.tryParseFreqDivValid(textBoxRmcDiv.Text, ref divTmp) == true)
             {
                 textBoxRmcDiv.BackColor = Color.White;
-                textBoxRmsFreq.BackColor = System.Drawing.SystemColors.Control;
+                textBoxRmcFreq.BackColor = System.Drawing.SystemColors.Control;
 
                 if (divTmp == 0)
                 {
-                    textBoxRmsFreq.Text = String.Format("Отключено");
+                    textBoxRmcFreq.Text = String.Format("Отключено");
 
                 }
                 else
@@ -761,7 +761,7 @@ namespace gnssReceiverConfig
                     // Float division keeps fractional frequencies: 5 Hz with divider 2 shows
                     // 2.500, and 1 Hz with divider 250 shows 0.004.
                     float freqTmp = ((float)gnss.getMeasRateHz()) / ((float)divTmp);
-                    textBoxRmsFreq.Text = String.Format("{0:F3}", freqTmp);
+                    textBoxRmcFreq.Text = String.Format("{0:F3}", freqTmp);
                 }
 
             }
@@ -770,8 +770,8 @@ namespace gnssReceiverConfig
                 // Invalid text turns both cells salmon and shows the error text. Nothing is stored
                 // here; the send path checks the same text again through updateRmcDivFromStr.
                 textBoxRmcDiv.BackColor = Color.Salmon;
-                textBoxRmsFreq.BackColor = Color.Salmon;
-                textBoxRmsFreq.Text = "Ошибка!";
+                textBoxRmcFreq.BackColor = Color.Salmon;
+                textBoxRmcFreq.Text = "Ошибка!";
             }
 
         }
@@ -1431,10 +1431,10 @@ namespace gnssReceiverConfig
                 // and one stop bit are put into gnss and into the boxes, whose handlers store them
                 // again.
                 gnss.updateRs485Baudrate(19200);
-                rs85BaudrateComboBox.Text = "19200";
+                rs485BaudrateComboBox.Text = "19200";
                 
                 rs232ParityCombobox.Text = "None";
-                rs232StopBitsombobox.Text = "1";
+                rs232StopBitsCombobox.Text = "1";
 
             }
 
@@ -1472,7 +1472,7 @@ namespace gnssReceiverConfig
                 this.getAndUpdateRs232BaudrateFromRawAns(BitConverter.ToUInt32(USBInBuffer, 24), ref bSuccess);
                 this.getAndUpdateRs485BaudrateFromRawAns(BitConverter.ToUInt32(USBInBuffer, 29), ref bSuccess);
                 rs232ParityCombobox.Text = "None";
-                rs232StopBitsombobox.Text = "1";
+                rs232StopBitsCombobox.Text = "1";
 
             }
 
@@ -1697,7 +1697,7 @@ namespace gnssReceiverConfig
             if (bCorrect == true)
             {
                 gnss.updateRs485Baudrate(baudrate);
-                rs85BaudrateComboBox.Text = strTmp;
+                rs485BaudrateComboBox.Text = strTmp;
             }
             else
             {
@@ -1748,16 +1748,16 @@ namespace gnssReceiverConfig
                 switch ((StopBits)dataByte)
                 {
                     case StopBits.STOP_0_5:
-                        rs232StopBitsombobox.Text = "0.5";
+                        rs232StopBitsCombobox.Text = "0.5";
                         break;
                     case StopBits.STOP_1:
-                        rs232StopBitsombobox.Text = "1";
+                        rs232StopBitsCombobox.Text = "1";
                         break;
                     case StopBits.STOP_1_5:
-                        rs232StopBitsombobox.Text = "1.5";
+                        rs232StopBitsCombobox.Text = "1.5";
                         break;
                     case StopBits.STOP_2:
-                        rs232StopBitsombobox.Text = "2";
+                        rs232StopBitsCombobox.Text = "2";
                         break;
                     default:
                         bSuccess = false;
@@ -2406,7 +2406,7 @@ namespace gnssReceiverConfig
             bool bSuccess = gnss.isRs485BaudrateCorrect(rs485BaudrateStr);
             if (bSuccess == true)
             {
-                rs85BaudrateComboBox.Text = rs485BaudrateStr;
+                rs485BaudrateComboBox.Text = rs485BaudrateStr;
                 bSuccess = true;
             }
 
@@ -2504,7 +2504,7 @@ namespace gnssReceiverConfig
             bool bSuccess = gnss.updateRs232StopBitsFromString(rs232StopBitsStr);
             if (bSuccess == true)
             {
-                rs232StopBitsombobox.Text = rs232StopBitsStr;
+                rs232StopBitsCombobox.Text = rs232StopBitsStr;
             }
 
             return bSuccess;
@@ -2839,10 +2839,10 @@ namespace gnssReceiverConfig
             }
             if (bSuccess == true)
             {
-                bSuccess = gnss.isRs485BaudrateCorrect(rs85BaudrateComboBox.Text);
+                bSuccess = gnss.isRs485BaudrateCorrect(rs485BaudrateComboBox.Text);
                 if (bSuccess == true)
                 {
-                    gnss.updateRs485Baudrate(UInt32.Parse(rs85BaudrateComboBox.Text));
+                    gnss.updateRs485Baudrate(UInt32.Parse(rs485BaudrateComboBox.Text));
                 }
                 else
                 {
@@ -2867,7 +2867,7 @@ namespace gnssReceiverConfig
             }
             if (bSuccess == true)
             {
-                bSuccess = gnss.updateRs232StopBitsFromString(rs232StopBitsombobox.Text);
+                bSuccess = gnss.updateRs232StopBitsFromString(rs232StopBitsCombobox.Text);
                 if (bSuccess == false)
                 {
                     logRichTextBox.SelectionColor = System.Drawing.Color.Red;
