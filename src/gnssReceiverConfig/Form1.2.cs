@@ -140,7 +140,7 @@ namespace gnssReceiverConfig
                         {
                             gnss.sendConfigCmd();
                             byte[] ans_from_targ = new byte[400];
-                            int RacBytes = gnss.oUSBDeviceAG.Read(gnss.devices[gnss.deviceNum], ans_from_targ, -1, null);
+                            int bytesRead = gnss.oUSBDeviceAG.Read(gnss.devices[gnss.deviceNum], ans_from_targ, -1, null);
                             string str = System.Text.Encoding.ASCII.GetString(ans_from_targ);
                             if (str.Contains("CONFIG_WRITTEN_TO_NV") == true)
                             {
@@ -203,41 +203,41 @@ namespace gnssReceiverConfig
         {
             bool bSuccess = false;
 
-            uint rs85Baudrate = 0;
-            uint resRs485Parity = 0;
-            uint resRs485StopBits = 0;
-            uint resRs232Baudrate = 0;
-            uint resRs232Parity = 0;
-            uint resRs232StopBits = 0;
+            uint rsvV_BaudRtc = 0;
+            uint rsvV_ParityRtc = 0;
+            uint rsvV_StopBitsRtc = 0;
+            uint rsvV_BaudFlash = 0;
+            uint rsvV_ParityFlash = 0;
+            uint rsvV_StopBitsFlash = 0;
 
             // запрос резервной конфигурации
             gnss.oUSBDeviceAG.Write(gnss.devices[gnss.deviceNum], Encoding.ASCII.GetBytes("GET_CURR_RES_CONF"), null);
 
             // получение резервной конфигурации
             byte[] ans_from_targ = new byte[400];
-            int RacBytes = gnss.oUSBDeviceAG.Read(gnss.devices[gnss.deviceNum], ans_from_targ, -1, null);
-            string str = Encoding.ASCII.GetString(ans_from_targ, 0, RacBytes);
+            int bytesRead = gnss.oUSBDeviceAG.Read(gnss.devices[gnss.deviceNum], ans_from_targ, -1, null);
+            string str = Encoding.ASCII.GetString(ans_from_targ, 0, bytesRead);
 
             if (str.Contains("CURR_RES_CONF_1:") == true)
             {
-                resRs232Baudrate = BitConverter.ToUInt32(ans_from_targ, 16);
-                resRs232Parity = ans_from_targ[20];
-                resRs232StopBits = ans_from_targ[21];
+                rsvV_BaudFlash = BitConverter.ToUInt32(ans_from_targ, 16);
+                rsvV_ParityFlash = ans_from_targ[20];
+                rsvV_StopBitsFlash = ans_from_targ[21];
 
-                rs85Baudrate = BitConverter.ToUInt32(ans_from_targ, 26);
-                resRs485Parity = ans_from_targ[30];
-                resRs485StopBits = ans_from_targ[31];
+                rsvV_BaudRtc = BitConverter.ToUInt32(ans_from_targ, 26);
+                rsvV_ParityRtc = ans_from_targ[30];
+                rsvV_StopBitsRtc = ans_from_targ[31];
 
                 logRichTextBox.SelectionColor = Color.Black;
                 logRichTextBox.AppendText("\nРезервная конфигурация батарейного домена:\n");
-                logRichTextBox.AppendText(string.Format("Бодрейт: {0:D};\n", rs85Baudrate));
-                logRichTextBox.AppendText(string.Format("Чётность: {0:s};\n", convResConfParityToString(resRs485Parity)));
-                logRichTextBox.AppendText(string.Format("Стоп-биты: {0:s};\n", convResConfStopBitsToString(resRs485StopBits)));
+                logRichTextBox.AppendText(string.Format("Бодрейт: {0:D};\n", rsvV_BaudRtc));
+                logRichTextBox.AppendText(string.Format("Чётность: {0:s};\n", convResConfParityToString(rsvV_ParityRtc)));
+                logRichTextBox.AppendText(string.Format("Стоп-биты: {0:s};\n", convResConfStopBitsToString(rsvV_StopBitsRtc)));
 
                 logRichTextBox.AppendText("Резервная конфигурация флэш:\n");
-                logRichTextBox.AppendText(string.Format("Бодрейт: {0:D};\n", resRs232Baudrate));
-                logRichTextBox.AppendText(string.Format("Чётность: {0:s};\n", convResConfParityToString(resRs232Parity)));
-                logRichTextBox.AppendText(string.Format("Стоп-биты: {0:s};\n\n", convResConfStopBitsToString(resRs232StopBits)));
+                logRichTextBox.AppendText(string.Format("Бодрейт: {0:D};\n", rsvV_BaudFlash));
+                logRichTextBox.AppendText(string.Format("Чётность: {0:s};\n", convResConfParityToString(rsvV_ParityFlash)));
+                logRichTextBox.AppendText(string.Format("Стоп-биты: {0:s};\n\n", convResConfStopBitsToString(rsvV_StopBitsFlash)));
                 logRichTextBox.ScrollToCaret();
 
                 bSuccess = true;
@@ -275,29 +275,29 @@ namespace gnssReceiverConfig
             return strParity;
         }
 
-        private string convResConfStopBitsToString(uint parity)
+        private string convResConfStopBitsToString(uint stopBits)
         {
-            string strParity = "Недопустимое значение";
-            switch (parity)
+            string strStopBits = "Недопустимое значение";
+            switch (stopBits)
             {
                 case 1:
-                    strParity = "1";
+                    strStopBits = "1";
                     break;
                 case 2:
-                    strParity = "2";
+                    strStopBits = "2";
                     break;
                 case 3:
-                    strParity = "0,5";
+                    strStopBits = "0,5";
                     break;
                 case 4:
-                    strParity = "1,5";
+                    strStopBits = "1,5";
                     break;
                 default:
-                    strParity = "Недопустимое значение";
+                    strStopBits = "Недопустимое значение";
                     break;
             }
 
-            return strParity;
+            return strStopBits;
         }
 
         private void receiverLinkTest_Click(object sender, EventArgs e)
@@ -311,8 +311,8 @@ namespace gnssReceiverConfig
 
                     // получение ответа от устройства "START_TEST_RECEIVER_LINK:OK;"
                     byte[] ans_from_targ = new byte[400];
-                    int RacBytes = gnss.oUSBDeviceAG.Read(gnss.devices[gnss.deviceNum], ans_from_targ, -1, null);
-                    string str = Encoding.ASCII.GetString(ans_from_targ, 0, RacBytes);
+                    int bytesRead = gnss.oUSBDeviceAG.Read(gnss.devices[gnss.deviceNum], ans_from_targ, -1, null);
+                    string str = Encoding.ASCII.GetString(ans_from_targ, 0, bytesRead);
                     if (str.Contains("START_TEST_RECEIVER_LINK:OK;") == true)
                     {
                         bReceiverLinkTest = true;
@@ -361,8 +361,8 @@ namespace gnssReceiverConfig
                 // Получение ответа от устройства
                 byte[] ans_from_targ = new byte[100];
                 // данные с устройства: "TEST_RECEIVER_LINK:OK;" или "TEST_RECEIVER_LINK:ERR;"
-                int RacBytes = gnss.oUSBDeviceAG.Read(gnss.devices[gnss.deviceNum], ans_from_targ, -1, null);
-                string str = Encoding.ASCII.GetString(ans_from_targ, 0, RacBytes);
+                int bytesRead = gnss.oUSBDeviceAG.Read(gnss.devices[gnss.deviceNum], ans_from_targ, -1, null);
+                string str = Encoding.ASCII.GetString(ans_from_targ, 0, bytesRead);
                 if (str.Contains("TEST_RECEIVER_LINK:OK;") == true)
                 {
                     logRichTextBox.SelectionColor = Color.Black;
@@ -396,8 +396,8 @@ namespace gnssReceiverConfig
 
             // получение ответа от устройства "STOP_TEST_RECEIVER_LINK:OK;"
             byte[] ans_from_targ = new byte[400];
-            int RacBytes = gnss.oUSBDeviceAG.Read(gnss.devices[gnss.deviceNum], ans_from_targ, -1, null);
-            string str = Encoding.ASCII.GetString(ans_from_targ, 0, RacBytes);
+            int bytesRead = gnss.oUSBDeviceAG.Read(gnss.devices[gnss.deviceNum], ans_from_targ, -1, null);
+            string str = Encoding.ASCII.GetString(ans_from_targ, 0, bytesRead);
             if (str.Contains("STOP_TEST_RECEIVER_LINK:OK;") == true)
             {
                 bReceiverLinkTest = false;
@@ -641,7 +641,7 @@ namespace gnssReceiverConfig
             // получение данных с устройства
             gnss.oUSBDeviceAG.Write(gnss.devices[gnss.deviceNum], Encoding.ASCII.GetBytes("GET_CONFIGURATION"), null);
             byte[] ans_from_targ = new byte[50];
-            int RacBytes = gnss.oUSBDeviceAG.Read(gnss.devices[gnss.deviceNum], ans_from_targ, -1, null);
+            int bytesRead = gnss.oUSBDeviceAG.Read(gnss.devices[gnss.deviceNum], ans_from_targ, -1, null);
             byte[] bytes = new byte[50];
             Array.Copy(ans_from_targ, 0, bytes, 0, 11);
             string asciiHeaderAns = Encoding.Default.GetString(bytes);
@@ -698,7 +698,7 @@ namespace gnssReceiverConfig
             // получение данных с устройства
             gnss.oUSBDeviceAG.Write(gnss.devices[gnss.deviceNum], Encoding.ASCII.GetBytes("GET_EXT_1_CONFIGURATION"), null);
             byte[] ans_from_targ = new byte[50];
-            int RacBytes = gnss.oUSBDeviceAG.Read(gnss.devices[gnss.deviceNum], ans_from_targ, -1, null);
+            int bytesRead = gnss.oUSBDeviceAG.Read(gnss.devices[gnss.deviceNum], ans_from_targ, -1, null);
             byte[] bytes = new byte[50];
             Array.Copy(ans_from_targ, 0, bytes, 0, 17);
             string asciiHeaderAns = Encoding.Default.GetString(bytes);
@@ -754,7 +754,7 @@ namespace gnssReceiverConfig
             // получение данных с устройства
             gnss.oUSBDeviceAG.Write(gnss.devices[gnss.deviceNum], Encoding.ASCII.GetBytes("GET_EXT_2_CONFIGURATION"), null);
             byte[] ans_from_targ = new byte[50];
-            int RacBytes = gnss.oUSBDeviceAG.Read(gnss.devices[gnss.deviceNum], ans_from_targ, -1, null);
+            int bytesRead = gnss.oUSBDeviceAG.Read(gnss.devices[gnss.deviceNum], ans_from_targ, -1, null);
             byte[] bytes = new byte[50];
             Array.Copy(ans_from_targ, 0, bytes, 0, 17);
             string asciiHeaderAns = Encoding.Default.GetString(bytes);

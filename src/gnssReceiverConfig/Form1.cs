@@ -370,14 +370,14 @@ namespace gnssReceiverConfig
             return PAR_TAG;
         }
         //-------------------------------------------------------------------
-        private string convResConfStopBitsToString(UInt32 parity)
+        private string convResConfStopBitsToString(UInt32 stopBits)
         {
             // Reserve-record stop-bit codes are 1 and 2 for whole bits, 3 for half a bit and 4 for
             // one and a half. These strings use a decimal comma and only feed the log, never the
             // RS-232 combo box, whose items use a dot.
             string STOP_TAG = "Недопустимое значение";
 
-            switch (parity)
+            switch (stopBits)
             {
                 case 1:
                     STOP_TAG = "1";
@@ -1037,7 +1037,7 @@ namespace gnssReceiverConfig
             if (gnss.bDevConnected == true)
             {
                 List<USBDevices.USBDeviceItem> ev_devices = new List<USBDevices.USBDeviceItem>();
-                bool bConnected = true;
+                bool bDeviceWasDisconnected = true;
                 
 
                 // Any removal triggers this method, so devices are enumerated again and the opened
@@ -1046,17 +1046,16 @@ namespace gnssReceiverConfig
 
                 foreach (USBDevices.USBDeviceItem dev in ev_devices)
                 {
-                    // Here a match clears bConnected and ends the loop. A true bConnected after
-                    // the loop therefore means the receiver was not found; a match means another
-                    // device was removed and nothing changes.
+                    // A match means the receiver is still present and another device was removed:
+                    // the flag is cleared, the loop ends and nothing changes.
                     if ( (gnss.devices[gnss.deviceNum].VID == dev.VID) && (gnss.devices[gnss.deviceNum].PID == dev.PID) && (gnss.devices[gnss.deviceNum].Serial == dev.Serial) )
                     {
-                        bConnected = false;
+                        bDeviceWasDisconnected = false;
                         break;
                     }
                 } // foreach device 
 
-                if (bConnected == true)
+                if (bDeviceWasDisconnected == true)
                 {
                     // Clears the connection state. The serial text is logged before it is emptied,
                     // and the device list is cleared so the next scan starts from a fresh list.
