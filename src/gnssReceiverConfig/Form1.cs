@@ -107,15 +107,14 @@ namespace gnssReceiverConfig
         {
             base.WndProc(ref m);
 
-             // WM_DEVICECHANGE
-            int msg = 0x0219;
+            const int WM_DEVICECHANGE = 0x0219;
             
-            // 0x0219 is WM_DEVICECHANGE, and its WParam carries the event code. Only arrival and
+            // WM_DEVICECHANGE's WParam carries the event code. Only arrival and
             // remove-complete are acted on; every other code passes through with only the base
             // processing done above.
             const int DBT_DEVICEARRIVAL = 0x8000;
             const int DBT_DEVICEREMOVECOMPLETE = 0x8004;
-            if (m.Msg == msg)
+            if (m.Msg == WM_DEVICECHANGE)
             {
                 switch ((int)m.WParam)
                 {
@@ -200,7 +199,7 @@ namespace gnssReceiverConfig
                             byte[] USBInBuffer = new byte[400];
                             // The reply is read into a 400-byte buffer and decoded whole as ASCII,
                             // so success only needs the marker text to appear somewhere in it.
-                            int bytesRead = gnss.oUSBDeviceAG.Read(gnss.devices[gnss.deviceNum], USBInBuffer);
+                            gnss.oUSBDeviceAG.Read(gnss.devices[gnss.deviceNum], USBInBuffer);
 
                             string usb_ans_str;
                             usb_ans_str = System.Text.Encoding.ASCII.GetString(USBInBuffer);
@@ -760,7 +759,7 @@ namespace gnssReceiverConfig
                 {
                     // Float division keeps fractional frequencies: 5 Hz with divider 2 shows
                     // 2.500, and 1 Hz with divider 250 shows 0.004.
-                    float freqTmp = ((float)gnss.getMeasRateHz()) / ((float)divTmp);
+                    float freqTmp = (float)gnss.getMeasRateHz() / divTmp;
                     textBoxRmcFreq.Text = String.Format("{0:F3}", freqTmp);
                 }
 
@@ -794,7 +793,7 @@ namespace gnssReceiverConfig
                 }
                 else
                 {
-                    float freqTmp = ((float)gnss.getMeasRateHz()) / ((float)divTmp);
+                    float freqTmp = (float)gnss.getMeasRateHz() / divTmp;
                     textBoxGgaFreq.Text = String.Format("{0:F3}", freqTmp);
                 }
 
@@ -824,7 +823,7 @@ namespace gnssReceiverConfig
                 }
                 else
                 {
-                    float freqTmp = ((float)gnss.getMeasRateHz()) / ((float)divTmp);
+                    float freqTmp = (float)gnss.getMeasRateHz() / divTmp;
                     textBoxGllFreq.Text = String.Format("{0:F3}", freqTmp);
                 }
 
@@ -854,7 +853,7 @@ namespace gnssReceiverConfig
                 }
                 else
                 {
-                    float freqTmp = ((float)gnss.getMeasRateHz()) / ((float)divTmp);
+                    float freqTmp = (float)gnss.getMeasRateHz() / divTmp;
                     textBoxVtgFreq.Text = String.Format("{0:F3}", freqTmp);
                 }
 
@@ -884,7 +883,7 @@ namespace gnssReceiverConfig
                 }
                 else
                 {
-                    float freqTmp = ((float)gnss.getMeasRateHz()) / ((float)divTmp);
+                    float freqTmp = (float)gnss.getMeasRateHz() / divTmp;
                     textBoxGsaFreq.Text = String.Format("{0:F3}", freqTmp);
                 }
 
@@ -915,7 +914,7 @@ namespace gnssReceiverConfig
                 }
                 else
                 {
-                    float freqTmp = ((float)gnss.getMeasRateHz()) / ((float)divTmp);
+                    float freqTmp = (float)gnss.getMeasRateHz() / divTmp;
                     textBoxZdaFreq.Text = String.Format("{0:F3}", freqTmp);
                 }
 
@@ -946,7 +945,7 @@ namespace gnssReceiverConfig
                 }
                 else
                 {
-                    float freqTmp = ((float)gnss.getMeasRateHz()) / ((float)divTmp);
+                    float freqTmp = (float)gnss.getMeasRateHz() / divTmp;
                     textBoxGsvFreq.Text = String.Format("{0:F3}", freqTmp);
                 }
 
@@ -1403,7 +1402,7 @@ namespace gnssReceiverConfig
             //-----------------------
             byte[] USBInBuffer = new byte[50];
             byte[] USBTestBuffer = new byte[50];
-            int bytes_ans = gnss.oUSBDeviceAG.Read(gnss.devices[gnss.deviceNum], USBInBuffer);
+            gnss.oUSBDeviceAG.Read(gnss.devices[gnss.deviceNum], USBInBuffer);
             // Only the first 11 bytes, the length of 'CURR_CONFIG', are copied, so the payload
             // after the tag stays out of the comparison.
             System.Array.Copy(USBInBuffer, 0, USBTestBuffer, 0, 11);
@@ -1448,7 +1447,7 @@ namespace gnssReceiverConfig
             //-----------------------
             byte[] USBInBuffer = new byte[50];
             byte[] USBTestBuffer = new byte[50];
-            int bytes_ans = gnss.oUSBDeviceAG.Read(gnss.devices[gnss.deviceNum], USBInBuffer);
+            gnss.oUSBDeviceAG.Read(gnss.devices[gnss.deviceNum], USBInBuffer);
             // The tag 'CURR_EXT_1_CONFIG' is 17 characters long, so the payload starts at byte 17.
             System.Array.Copy(USBInBuffer, 0, USBTestBuffer, 0, 17);
 
@@ -1486,7 +1485,7 @@ namespace gnssReceiverConfig
             //-----------------------
             byte[] USBInBuffer = new byte[50];
             byte[] USBTestBuffer = new byte[50];
-            int bytes_ans = gnss.oUSBDeviceAG.Read(gnss.devices[gnss.deviceNum], USBInBuffer);
+            gnss.oUSBDeviceAG.Read(gnss.devices[gnss.deviceNum], USBInBuffer);
             System.Array.Copy(USBInBuffer, 0, USBTestBuffer, 0, 17);
 
             string USBStringAnswer = System.Text.Encoding.Default.GetString(USBTestBuffer);
@@ -1521,7 +1520,7 @@ namespace gnssReceiverConfig
             //-----------------------
             byte[] USBInBuffer = new byte[50];
             byte[] USBTestBuffer = new byte[50];
-            int bytes_ans = gnss.oUSBDeviceAG.Read(gnss.devices[gnss.deviceNum], USBInBuffer);
+            gnss.oUSBDeviceAG.Read(gnss.devices[gnss.deviceNum], USBInBuffer);
             System.Array.Copy(USBInBuffer, 0, USBTestBuffer, 0, 17);
 
             string USBStringAnswer = System.Text.Encoding.Default.GetString(USBTestBuffer);
@@ -1692,8 +1691,7 @@ namespace gnssReceiverConfig
 
             // The RS-485 value is checked first, stored only when valid, and then shown by
             // selecting the matching item.
-            bool bCorrect = gnss.isRs485BaudrateCorrect(strTmp);
-            if (bCorrect == true)
+            if (gnss.isRs485BaudrateCorrect(strTmp) == true)
             {
                 gnss.updateRs485Baudrate(baudrate);
                 rs485BaudrateComboBox.Text = strTmp;
@@ -1904,7 +1902,7 @@ namespace gnssReceiverConfig
             gnss.oUSBDeviceAG.Write(gnss.devices[gnss.deviceNum], System.Text.Encoding.ASCII.GetBytes("FL_READ_VERSION"));
             //-----------------------
             byte[] USBInBuffer = new byte[50];
-            int bytes_ans = gnss.oUSBDeviceAG.Read(gnss.devices[gnss.deviceNum], USBInBuffer);
+            gnss.oUSBDeviceAG.Read(gnss.devices[gnss.deviceNum], USBInBuffer);
 
             // The reply must start with the five bytes of gnss.versionPrefix. Anything else,
             // including an empty read that leaves the buffer zeroed, fails and returns version 0
@@ -1956,8 +1954,7 @@ namespace gnssReceiverConfig
 
             if (Directory.Exists(defPath))
             {
-                DateTime dt = new DateTime();
-                dt = DateTime.Now;
+                DateTime dt = DateTime.Now;
 
                 string configName;
                 // The name is the serial, then day.month.year and hourminutesecond, zero padded
